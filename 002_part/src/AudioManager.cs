@@ -1,0 +1,9 @@
+using UnityEngine;
+/// <summary>
+/// Music playlist; the class name differs from the file name.
+/// </summary>
+public class audioManager : MonoBehaviour
+{
+    public AudioClip[] playlist; //list of audio clips to play
+    public AudioSource audioSource; //audio source that plays the clips
+}

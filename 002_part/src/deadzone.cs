@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+/// <summary>
+/// Holds the death panel and sounds; the class name does not match the file name.
+/// </summary>
+public class deadzone : MonoBehaviour
+{
+    public GameObject Mort2; //On crée une variable GameObject
+    public GameObject son;//On crée une variable GameObject du son
+    public GameObject sonmort;//On crée une variable GameObject du son mort
+}

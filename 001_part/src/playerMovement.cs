@@ -28,6 +28,7 @@ public class PlayerMovement : MonoBehaviour
     }
     public void ejectionJoueur()
     {
+        rb2d.AddForce(Vector2.up * 100f, ForceMode2D.Impulse);
     }
     
 

@@ -8,6 +8,11 @@ public class Bocmecquitombe : MonoBehaviour
     public GameObject son;//On importe le GameObject du son
     public GameObject mecquitombe;//On importe le GameObject du mecquitombe
 
+    void OnTriggerEnter2D(Collider2D col)//quand un objet entre dans la zone
+    {
+        StartCoroutine(DescenteMecquitombe());//on lance la coroutine
+    }
+
     /// <summary>
     /// Drops the falling character one unit after 4 seconds, then hides it 2 seconds later.
     /// </summary>

@@ -11,6 +11,11 @@ public class DrapeauTombe : MonoBehaviour
 
     public GameObject win;//On importe le GameObject win du jeu
     public GameObject sonuiWin;//On importe le GameObject du son du ui win
+    void OnTriggerEnter2D(Collider2D col)//quand un objet entre dans la zone
+    {
+        StartCoroutine(Victoire());//on lance la coroutine
+    }
+
     /// <summary>
     /// Victory order is jump, dance, win panel, then quit, over 9 seconds in total.
     /// </summary>

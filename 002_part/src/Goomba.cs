@@ -19,6 +19,11 @@ public class Goomba : MonoBehaviour
     public AudioClip sound;
 
    
+    void OnTriggerEnter2D(Collider2D col)//quand un objet entre dans la zone
+    {
+        StartCoroutine(Mort(0));//on lance la coroutine
+    }
+
     /// <summary>
     /// The delay argument is never read; the wait is always 5 seconds.
     /// </summary>

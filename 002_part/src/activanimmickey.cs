@@ -10,6 +10,11 @@ public class activanimmickey : MonoBehaviour
     public GameObject son;//On importe le GameObject du son
     public GameObject sonmort;//On importe le GameObject du son de la mort
 
+    void OnTriggerEnter2D(Collider2D col)//quand un objet entre dans la zone
+    {
+        StartCoroutine(RelancerNiveau());//on lance la coroutine
+    }
+
     /// <summary>
     /// Hides the defeat panel, then reloads the level after 6 seconds.
     /// </summary>

@@ -15,6 +15,11 @@ public class boxcollisionboss : MonoBehaviour
     public GameObject _camera; //on importe le gameObject de la camera comme variable pour le code
     public GameObject sonboss;//On importe le GameObject du son du boss
 
+    void OnTriggerEnter2D(Collider2D col)//quand un objet entre dans la zone
+    {
+        StartCoroutine(ChangementScene());//on lance la coroutine
+    }
+
     IEnumerator ChangementScene()//coroutine
     {
         // The 9 second wait gives the boss animation and sound time to play before the scene

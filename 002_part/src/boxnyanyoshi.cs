@@ -10,6 +10,11 @@ public class boxnyanyoshi : MonoBehaviour
     public GameObject sons;//On importe le GameObject du son
   
 
+    void OnTriggerEnter2D(Collider2D col)//quand un objet entre dans la zone
+    {
+        StartCoroutine(AnimationYoshi());//on lance la coroutine
+    }
+
     /// <summary>
     /// Runs the yoshi sequence over 46 seconds in total: 5 stopped, 36 looping, 5 stopped again.
     /// </summary>

@@ -13,6 +13,11 @@ public class boxplantesanim : MonoBehaviour
     public GameObject joueur; //On importe le gameObject du joueur en tant que variable pour Mitarix03
     public GameObject _camera; //on importe le gameObject de la camera comme variable pour le code
 
+    void OnTriggerEnter2D(Collider2D col)//quand un objet entre dans la zone
+    {
+        StartCoroutine(ChangementScene());//on lance la coroutine
+    }
+
     IEnumerator ChangementScene()//coroutine
     {
         // Nine seconds lets the plant animation finish before the reload.

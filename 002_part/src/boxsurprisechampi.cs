@@ -9,6 +9,11 @@ public class boxsurprisechampi : MonoBehaviour
     public bool champiok;
     public float chrono;
 
+    void OnTriggerEnter2D(Collider2D col)//quand un objet entre dans la zone
+    {
+        StartCoroutine(AnimationChampi());//on lance la coroutine
+    }
+
     /// <summary>
     /// Stops the surprise block, then one second later starts the mushroom animation.
     /// </summary>

@@ -34,6 +34,8 @@ namespace UnityEngine
             public int frame;
         }
 
+        static Engine() => Reset();
+
         public static void Reset()
         {
             objects.Clear();

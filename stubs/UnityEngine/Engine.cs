@@ -16,7 +16,7 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
-        internal static double realtime, scaledTime;
+        internal static double scaledTime;
         static int frame;
 
         public static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
@@ -24,6 +24,7 @@ namespace UnityEngine
         public static readonly List<string> lines = new List<string>();
         public static TextWriter output = Console.Out;
         public static Action<string> sceneLoaded;
+        public static double realtime { get; private set; }
 
         internal class Coroutine
         {

@@ -35,6 +35,7 @@ namespace UnityEngine
     {
         public string state;
 
+        // Rejouer l'état en cours ne le relance pas : rien ne change à l'écran, rien n'est écrit.
         public void Play(string stateName)
         {
             if (stateName != state) Engine.Log(name + " plays " + stateName);

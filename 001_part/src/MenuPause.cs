@@ -19,7 +19,8 @@ public class MenuPause : MonoBehaviour
 
     public void ouvrirMainMenu()
     {
-            // Time scale is left as it is when leaving from the pause menu.
+            // timeScale would stay 0 in the next scene, so it is reset before loading.
+            Time.timeScale = 1f;
             SceneManager.LoadScene("MainMenu");
     }
 

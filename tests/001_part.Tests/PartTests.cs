@@ -63,8 +63,10 @@ public class MenuTests : Check
         pause.Reprendre();
         Assert.False(pause.MenuPauseUI.activeSelf);
         Assert.Equal(1, Time.timeScale);
+        Time.timeScale = 0;
         pause.ouvrirMainMenu();
         Assert.True(Logged("scene loaded MainMenu"));
+        Assert.Equal(1, Time.timeScale);
     }
 }
 

@@ -32,6 +32,8 @@ public class ChagementFond2 : MonoBehaviour
                 sonchampi.SetActive(false);
                 player.GetComponent<PlayerMovement>().Inversion();
                 player.GetComponent<PlayerMovement>().speed = 5f; 
+                fond2 = false;
+                chronometre = 10f;
             }
         }
     }

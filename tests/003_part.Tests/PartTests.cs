@@ -396,6 +396,9 @@ public class SequenceTests : Check
         At(10.04, "shown sons");
         Assert.Equal(5, player.speed);
         Assert.False(fond.sonchampi.activeSelf);
+        Do("touch Fond Fond1");
+        Engine.Run(1);
+        Assert.Equal(-2, player.speed);
     }
 
     [Fact]

@@ -35,7 +35,8 @@ public class Goomba : MonoBehaviour
     
     private void OnTriggerEnter2D(Collider2D other)
     {
-        
+        if (other.gameObject.CompareTag("Player"))
+        {
             audioManager.SetActive(true);
             audioSource.PlayOneShot(sound);
 
@@ -43,7 +44,7 @@ public class Goomba : MonoBehaviour
             // later.
             player.GetComponent<PlayerMovement>().ejectionJoueur();
             mortEjection();
-        
+        }
         
         
     }

@@ -439,11 +439,12 @@ public class SequenceTests : Check
         GameObject.Find("Mec").AddComponent<Bocmecquitombe>();
         GameObject.Find("Activation").AddComponent<activation_anim>();
         GameObject.Find("Fond").AddComponent<ChagementFond2>();
+        Obj("Goomba").AddComponent<Goomba>();
         GameObject.Find("Player").AddComponent<activanimmickey>();
         Engine.Run(0.02f);
         int before = Engine.lines.Count;
         Do("touch Other DeadZone\ntouch Other Drapeau\ntouch Other Box\ntouch Other Yoshi\ntouch Other Champi\n" +
-           "touch Other Mec\ntouch Other Activation\ntouch Player Fond\ntouch Other Player");
+           "touch Other Mec\ntouch Other Activation\ntouch Player Fond\ntouch Other Player\ntouch Other Goomba");
         Assert.Equal(before, Engine.lines.Count);
     }
 }

@@ -28,7 +28,7 @@ public class MenuOptions : MonoBehaviour
     public void SetFullScreen(bool isFullScreen)
     {
         // Keeps the current size and only switches the fullscreen flag.
-        Screen.SetResolution(Screen.currentResolution.width, Screen.currentResolution.height, isFullScreen);
+        Screen.SetResolution(Screen.width, Screen.height, isFullScreen);
     }
     public void SetResolution(int resolutionIndex)
     {

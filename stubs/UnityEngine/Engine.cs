@@ -291,7 +291,6 @@ namespace UnityEngine
         public static Resolution[] resolutions => new[] { (1280, 720), (1920, 1080), (1920, 1080), (2560, 1440) }
             .Select(size => new Resolution { width = size.Item1, height = size.Item2 }).ToArray();
 
-        public static Resolution currentResolution => new Resolution { width = width, height = height };
         public static int width { get; internal set; }
         public static int height { get; internal set; }
 

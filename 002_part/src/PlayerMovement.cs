@@ -23,7 +23,8 @@ public class PlayerMovement : MonoBehaviour
 
     public void Ralentir()//script qui ralentit Mickey lorsqu'il est sur le tas de glace
     {
-        // The wait runs separately and does not delay or undo the changes below.
+        // The wait runs separately: the changes below hold for 1 second, then Attente puts the normal
+        // speed back.
         StartCoroutine(Attente()); //on lance la coroutine d'attente
         // A negative speed reverses movement wherever speed is multiplied by input.
         speed = -2.5f; //on change sa vitesse de deplacement
@@ -50,12 +51,13 @@ public class PlayerMovement : MonoBehaviour
     }
     public void MoveMickey()//script de bouge ou stop du joueur
     {
-            // This is the normal speed; Ralentir and Inversion do not restore it.
+            // This is the normal speed, which Attente puts back 1 second after Ralentir and Inversion.
             speed = 5f; //On remet la vitesse de deplacement de Mickey
     }
 
     IEnumerator Attente()//coroutine
     {
         yield return new WaitForSeconds(1); //on attend 1 seconde
+        MoveMickey(); //on remet la vitesse de deplacement
     }
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Fields for the background change and the mushroom; the class name differs from the file name.
+/// Fields for the background change and the mushroom.
 /// </summary>
 public class ChagementFond2 : MonoBehaviour
 {

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Defeat menu with options and story panels; the class name differs from the file name.
+/// Defeat menu with options and story panels.
 /// </summary>
 public class Menu : MonoBehaviour
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 /// <summary>
-/// Holds the death panel and sounds; the class name does not match the file name.
+/// Holds the death panel and sounds.
 /// </summary>
 public class deadzone : MonoBehaviour
 {

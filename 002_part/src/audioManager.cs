@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// Music playlist; the class name differs from the file name.
+/// Music playlist.
 /// </summary>
 public class audioManager : MonoBehaviour
 {

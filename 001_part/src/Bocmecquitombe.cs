@@ -10,8 +10,8 @@ public class Bocmecquitombe : MonoBehaviour
     void OnTriggerEnter2D(Collider2D col)
     {
         // Any collider entering restarts the sequence, so repeated entries run it more than once.
-        StartCoroutine(waitformovement());
-        IEnumerator waitformovement()
+        StartCoroutine(DescenteMecquitombe());
+        IEnumerator DescenteMecquitombe()
         {
         // The animation starts one second after entry and its sound is removed 2.5 seconds later.
         yield return new WaitForSeconds(1);

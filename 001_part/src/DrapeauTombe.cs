@@ -15,8 +15,8 @@ public class DrapeauTombe : MonoBehaviour
     { 
        // Timeline from entry: flag falls at once, victory animation at 2 seconds, win panel at 3,
        // and the last sound is removed at 6.
-       StartCoroutine(waitformovement());
-       IEnumerator waitformovement()
+       StartCoroutine(Victoire());
+       IEnumerator Victoire()
         {
            yield return new WaitForSeconds(0); 
            // Destroying the sound right after the animation starts ends its clip.

@@ -11,8 +11,8 @@ public class activanimmickey : MonoBehaviour
     void Start()
     {
         // Runs once when the object is enabled, not on a collision.
-        StartCoroutine(waitformovement());
-        IEnumerator waitformovement()
+        StartCoroutine(Mort());
+        IEnumerator Mort()
         {
             yield return new WaitForSeconds(0);
             anim.Play("Mickey_jumpzone");

@@ -14,8 +14,8 @@ public class boxcollisionboss : MonoBehaviour
     void OnTriggerEnter2D(Collider2D col)
     {
         // Total run is about 17 seconds after entry; the boss music is destroyed last.
-        StartCoroutine(waitformovement());
-        IEnumerator waitformovement()
+        StartCoroutine(AnimationBoss());
+        IEnumerator AnimationBoss()
         {
             yield return new WaitForSeconds(0);
             anim.Play("Activation_du_Boss");

@@ -13,8 +13,8 @@ public class boxnyanyoshi : MonoBehaviour
     {
         // Each entry plays the animation, then removes the sounds after 1.5 seconds and yoshi
         // after 3.5.
-        StartCoroutine(waitformovement());
-        IEnumerator waitformovement()
+        StartCoroutine(AnimationYoshi());
+        IEnumerator AnimationYoshi()
         {
         yield return new WaitForSeconds(0);
         anim.Play("ActivationMonteeJeu");

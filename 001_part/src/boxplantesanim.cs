@@ -12,8 +12,8 @@ public class boxplantesanim : MonoBehaviour
     void OnTriggerEnter2D(Collider2D col)
     {
         // Any collider entering starts this; after two seconds camera and player are hidden.
-        StartCoroutine(waitformovement());
-        IEnumerator waitformovement()
+        StartCoroutine(AnimationPlante());
+        IEnumerator AnimationPlante()
         {
         yield return new WaitForSeconds(0);
         anim.Play("Activation_Montée2");

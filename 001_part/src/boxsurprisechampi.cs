@@ -11,8 +11,8 @@ public class boxsurprisechampi : MonoBehaviour
     void OnTriggerEnter2D(Collider2D col)
     {
         // The mushroom plays 21 seconds after entry, and champiok turns true a second later.
-        StartCoroutine(waitformovement());
-        IEnumerator waitformovement()
+        StartCoroutine(AnimationChampi());
+        IEnumerator AnimationChampi()
         {
         yield return new WaitForSeconds(0);
         anim.Play("boxdefin");

@@ -13,8 +13,8 @@ public class cameraFollow : MonoBehaviour
     /// </summary>
     public void CollisionBox()
     {
-        StartCoroutine(cameraFollowBox());
-        IEnumerator cameraFollowBox()
+        StartCoroutine(AttenteBox());
+        IEnumerator AttenteBox()
         {
         yield return new WaitForSeconds(2);
         enterbox = true;
@@ -26,8 +26,8 @@ public class cameraFollow : MonoBehaviour
     /// </summary>
     public void CollisionBoxPlante()
     {
-        StartCoroutine(cameraFollowBox());
-        IEnumerator cameraFollowBox()
+        StartCoroutine(AttentePlante());
+        IEnumerator AttentePlante()
         {
         yield return new WaitForSeconds(0);
         enterboxee = true;

@@ -22,7 +22,7 @@ public class DrapeauTombe : MonoBehaviour
             other.transform.position = new Vector3(144.04f, -2.85f, 0);
             other.GetComponent<PlayerMovement>().StopMickey();
             son.SetActive(false);
-            StartCoroutine(Mort());
+            StartCoroutine(Victoire());
 
         }
 
@@ -32,7 +32,7 @@ public class DrapeauTombe : MonoBehaviour
     /// The waits are real-time, so the win screen appears 1.6 s after the flag (0.6 s plus 1 s)
     /// whatever timeScale is.
     /// </summary>
-    IEnumerator Mort()
+    IEnumerator Victoire()
     {
         sonwin.SetActive(true);
        

@@ -32,7 +32,7 @@ public class boxcollisionboss : MonoBehaviour
             _camera.GetComponent<cameraFollow>().CollisionBox();
             // Freezes scaled time. The coroutine below uses real-time waits so it still advances.
             Time.timeScale = 0f;
-            StartCoroutine(Mort());
+            StartCoroutine(AnimationBoss());
         }
 
     }
@@ -41,7 +41,7 @@ public class boxcollisionboss : MonoBehaviour
     /// Timeline: 2 s, then the run animation, 20 s, the death animation, 3 s. That is 25 s in all
     /// before control and music come back.
     /// </summary>
-    IEnumerator Mort()
+    IEnumerator AnimationBoss()
     {
         yield return new WaitForSecondsRealtime(2f);
         anim.Play("runboss");

@@ -20,7 +20,7 @@ public class boxplantesanim : MonoBehaviour
             other.GetComponent<PlayerMovement>().StopMickey();
             _camera.GetComponent<cameraFollow>().CollisionBoxPlante();
             Time.timeScale = 0f;
-            StartCoroutine(Mort());
+            StartCoroutine(AnimationPlante());
         }
 
     }
@@ -29,7 +29,7 @@ public class boxplantesanim : MonoBehaviour
     /// Real-time timeline: 2 s wait, plantechoque for 0.55 s, planterun for 2.1 s. About 4.65 s
     /// frozen in all.
     /// </summary>
-    IEnumerator Mort()
+    IEnumerator AnimationPlante()
     {
         yield return new WaitForSecondsRealtime(2f);
         anim.Play("plantechoque");

@@ -11,14 +11,14 @@ public class cameraFollow : MonoBehaviour
     public bool enterbox ;  
     public bool enterboxee;
     
-    private bool toutvabien;
-    private bool toutvabienn;
+    private bool suiviLibreBoss;
+    private bool suiviLibrePlante;
     // Start is called before the first frame update
     void Start()
     {
         enterbox = false;
-        toutvabien = true;
-        toutvabienn = true;
+        suiviLibreBoss = true;
+        suiviLibrePlante = true;
         enterboxee = false;
     }
 
@@ -26,7 +26,7 @@ public class cameraFollow : MonoBehaviour
     {
         // Both flags must be true to follow. Each scripted box clears one of them to hold the
         // camera still.
-        if (target != null && toutvabien && toutvabienn)
+        if (target != null && suiviLibreBoss && suiviLibrePlante)
         {
             // Follows x only. Height and depth stay fixed.
             Vector3 desiredPosition = new Vector3(target.position.x, transform.position.y, transform.position.z);
@@ -46,17 +46,17 @@ public class cameraFollow : MonoBehaviour
         if (!enterbox)
         {
             transform.position = new Vector3(108.77f,0.03002930f,-20);
-            toutvabien = false;
-            StartCoroutine(Mort());
+            suiviLibreBoss = false;
+            StartCoroutine(AttenteBox());
             
         }
 
     }
-    IEnumerator Mort()
+    IEnumerator AttenteBox()
     {
         // A real-time wait, because the boss box sets timeScale to 0 right after this call.
         yield return new WaitForSecondsRealtime(22.5f);
-        toutvabien = true;
+        suiviLibreBoss = true;
     }
 
     public void CollisionBoxPlante()
@@ -64,14 +64,14 @@ public class cameraFollow : MonoBehaviour
         if (!enterboxee)
         {
             transform.position = new Vector3(62.6f,0.03002930f,-20);
-            toutvabienn = false;
-            StartCoroutine(Plante());
+            suiviLibrePlante = false;
+            StartCoroutine(AttentePlante());
         }
         
     }
-    IEnumerator Plante()
+    IEnumerator AttentePlante()
     {
         yield return new WaitForSecondsRealtime(5f);
-        toutvabienn = true;
+        suiviLibrePlante = true;
     }
 }

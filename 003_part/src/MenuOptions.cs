@@ -22,8 +22,8 @@ public class MenuOptions : MonoBehaviour
         // width and height and then calling Distinct leaves one entry per size, so 1920x1080 at 60
         // Hz and 144 Hz become one entry.
         resolutions = Screen.resolutions
-                           .Select(resolutionDropdown => new Resolution
-                           { width = resolutionDropdown.width, height = resolutionDropdown.height })
+                           .Select(resolution => new Resolution
+                           { width = resolution.width, height = resolution.height })
                            .Distinct().ToArray();
         resolutionDropdown.ClearOptions();
 

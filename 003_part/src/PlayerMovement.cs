@@ -42,9 +42,6 @@ public class PlayerMovement : MonoBehaviour
         isGrounded = Physics2D.OverlapCircle(GroundCheck.position, groundCheckRadius, collisionLayers );
         
 
-        float move = Input.GetAxis("Horizontal") * speed * Time.deltaTime;
-
-
         if (Input.GetButtonDown("Jump") && isGrounded == true)
         {
             isJumping = true;
@@ -55,8 +52,7 @@ public class PlayerMovement : MonoBehaviour
         // Horizontal velocity is set directly every frame from input times speed. A negative speed
         // reverses the controls and 0 blocks sideways motion. Vertical velocity is kept, so jumps
         // and falls carry on.
-        float velR = (Input.GetAxis("Horizontal") * speed);
-        rb2d.velocity = new Vector2(velR, rb2d.velocity.y);
+        rb2d.velocity = new Vector2(Input.GetAxis("Horizontal") * speed, rb2d.velocity.y);
 
         if (isJumping == true)
         {

@@ -30,7 +30,6 @@ public class Goomba : MonoBehaviour
     IEnumerator Mort(float delay) //coroutine
     {
         son.SetActive(false); //desactive le son de la bete
-        son.SetActive(false);
         // Destroys the music object, so later references to it in this scene are null.
         Destroy(audioManager); //desactive le fond sonor
         mickey_mort.SetActive(true); //active le son de mort

@@ -40,10 +40,8 @@ public class PlayerMovement : MonoBehaviour
     }
     public void ejectionJoueur() //script d'ejection du joueur
     {
-        Vector3 point = new Vector3(5,5, 0); //création de variables
-        // Impulse adds the whole force in one step, throwing the player up and to the right; the z
-        // part is dropped in 2D.
-        rb2d.AddForce(point, ForceMode2D.Impulse); //ajoute une force au Vector3 point sous forme d'impulsion
+        // Impulse adds the whole force in one step, throwing the player up and to the right.
+        rb2d.AddForce(new Vector2(5, 5), ForceMode2D.Impulse); //ajoute une force sous forme d'impulsion
     }
     public void StopMickey() //script de stop ou bouge du joueur
     {
